@@ -121,6 +121,7 @@ namespace WordTutor
         #endregion
 
         #region Private Data
+        private readonly IEventAggregator mEventAggregator;
         private readonly ObservableCollection<Word> mMasteredWords = new ObservableCollection<Word>();
         private readonly ObservableCollection<Word> mProblemWords = new ObservableCollection<Word>();
         #endregion
