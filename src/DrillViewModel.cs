@@ -86,6 +86,7 @@ namespace WordTutor
                 .ToList();
             // Clearing first means a restart never carries leftover drills from an earlier test.
             mDrills.Clear();
+            mErrors.Clear();
             mDrills.AddRange(drills);
 
             NextWord();

@@ -1,7 +1,7 @@
 using System;
-using System.Drawing;
 using System.Windows;
 using System.Windows.Data;
+using System.Windows.Media;
 
 namespace WordTutor.Converters
 {
@@ -12,10 +12,6 @@ namespace WordTutor.Converters
     public class BooleanToBrushConverter : IValueConverter
     {
         #region Public Properties
-        /// <summary>
-        /// These are System.Drawing brushes, not the System.Windows.Media brushes that WPF controls
-        /// bind to.
-        /// </summary>
         public Brush TrueBrush { get; set; }
         public Brush FalseBrush { get; set; }
         #endregion
