@@ -26,6 +26,11 @@ namespace WordTutor
         }
         #endregion
 
+        private void ViewLoaded(object sender, RoutedEventArgs e)
+        {
+            // The view is loaded each time its screen is shown, so the learner can type at once.
+            editEntry.Focus();
+        }
         private void PlayClick(object sender, RoutedEventArgs e)
         {
             ViewModel.Play();
