@@ -244,11 +244,14 @@ namespace WordTutor
                 // Keeps the selection at the same position, or moves it to the new last item.
                 // Example: removing index 4 of 5 leaves 4 items, so index 3 is selected.
                 i = System.Math.Min(Words.Count - 1, i);
-                // When the last word is removed, Count - 1 is -1 and the old selection is left as
-                // it was.
+                // When the last word is removed, Count - 1 is -1 and nothing is left selected.
                 if (i >= 0)
                 {
                     SelectedWord = Words[i];
+                }
+                else
+                {
+                    SelectedWord = null;
                 }
             }
         }
