@@ -102,9 +102,11 @@ namespace WordTutor
             {
                 if (!Equals(mCurrentWordList, value))
                 {
-                    // The old words are cleared before the new list is loaded, so when the list
-                    // becomes null the collection stays empty.
+                    // The old words and the selection are cleared before the new list is loaded,
+                    // so when the list becomes null the collection stays empty, and Add cannot
+                    // put a word of the old list into the new one.
                     mWords.Clear();
+                    SelectedWord = null;
                     mCurrentWordList = value;
                     if (mCurrentWordList != null)
                     {
