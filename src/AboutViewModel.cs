@@ -1,4 +1,3 @@
-using System;
 using System.Reflection;
 using System.Collections.ObjectModel;
 using WordTutor.Common;
@@ -45,9 +44,7 @@ namespace WordTutor
             // GetEntryAssembly returns the launched executable rather than this library, so the
             // version shown belongs to the application; it can be null when no managed entry point
             // exists.
-            var executingAssembly = Assembly.GetEntryAssembly();
-            Version version = executingAssembly.GetName().Version;
-            Version = version.ToString(4);
+            Version = Assembly.GetEntryAssembly().GetName().Version.ToString(4);
         }
         #endregion
 

@@ -138,8 +138,7 @@ namespace WordTutor
             }
             else
             {
-                var failure = new DrillIncorrectEvent(CurrentDrill);
-                mEventAggregator.PostMessage(failure);
+                mEventAggregator.PostMessage(new DrillIncorrectEvent(CurrentDrill));
                 // Each miss adds two fresh copies to the queue. One miss on a 10-word test makes
                 // 11 attempts in all; misses on the copies add more.
                 mDrills.Add(CurrentDrill.Clone());

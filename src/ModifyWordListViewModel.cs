@@ -211,9 +211,7 @@ namespace WordTutor
             }
 
             // select a new empty word to edit
-            var word = new Word();
-            var viewModel = new WordViewModel(word);
-            SelectedWord = viewModel;
+            SelectedWord = new WordViewModel(new Word());
         }
 
         #endregion

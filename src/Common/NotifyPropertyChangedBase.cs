@@ -28,8 +28,7 @@ namespace WordTutor.Common
             PropertyChangedEventHandler propertyChanged = PropertyChanged;
             if (propertyChanged != null)
             {
-                var arguments = new PropertyChangedEventArgs(propertyName);
-                propertyChanged(this, arguments);
+                propertyChanged(this, new PropertyChangedEventArgs(propertyName));
             }
         }
 
